@@ -53,23 +53,23 @@ public class ProcessingFocusCallback : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          lordadorPINVOKE.delete_peak_afl_ProcessingFocusCallback(swigCPtr);
+          soldevik_aflPINVOKE.delete_peak_afl_ProcessingFocusCallback(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   }
 
-  public ProcessingFocusCallback(Controller controller) : this(lordadorPINVOKE.new_peak_afl_ProcessingFocusCallback(Controller.getCPtr(controller)), true) {
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+  public ProcessingFocusCallback(Controller controller) : this(soldevik_aflPINVOKE.new_peak_afl_ProcessingFocusCallback(Controller.getCPtr(controller)), true) {
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     SwigDirectorConnect();
   }
 
   public virtual void callback(peak_afl_process_data_focus data) {
     // When callback is overridden, base.callback goes to the explicit native entry. Native code
     // then does not dispatch back into the override and recurse.
-    if (SwigDerivedClassHasMethod("callback", swigMethodTypes0)) lordadorPINVOKE.peak_afl_ProcessingFocusCallback_callbackSwigExplicitProcessingFocusCallback(swigCPtr, peak_afl_process_data_focus.getCPtr(data)); else lordadorPINVOKE.peak_afl_ProcessingFocusCallback_callback(swigCPtr, peak_afl_process_data_focus.getCPtr(data));
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    if (SwigDerivedClassHasMethod("callback", swigMethodTypes0)) soldevik_aflPINVOKE.peak_afl_ProcessingFocusCallback_callbackSwigExplicitProcessingFocusCallback(swigCPtr, peak_afl_process_data_focus.getCPtr(data)); else soldevik_aflPINVOKE.peak_afl_ProcessingFocusCallback_callback(swigCPtr, peak_afl_process_data_focus.getCPtr(data));
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private void SwigDirectorConnect() {
@@ -77,7 +77,7 @@ public class ProcessingFocusCallback : IDisposable {
     // implementation.
     if (SwigDerivedClassHasMethod("callback", swigMethodTypes0))
       swigDelegate0 = new SwigDelegateProcessingFocusCallback_0(SwigDirectorMethodcallback);
-    lordadorPINVOKE.peak_afl_ProcessingFocusCallback_director_connect(swigCPtr, swigDelegate0);
+    soldevik_aflPINVOKE.peak_afl_ProcessingFocusCallback_director_connect(swigCPtr, swigDelegate0);
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {

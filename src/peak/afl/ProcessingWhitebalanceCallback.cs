@@ -55,15 +55,15 @@ public class ProcessingWhitebalanceCallback : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          lordadorPINVOKE.delete_peak_afl_ProcessingWhitebalanceCallback(swigCPtr);
+          soldevik_aflPINVOKE.delete_peak_afl_ProcessingWhitebalanceCallback(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   }
 
-  public ProcessingWhitebalanceCallback(Controller controller) : this(lordadorPINVOKE.new_peak_afl_ProcessingWhitebalanceCallback(Controller.getCPtr(controller)), true) {
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+  public ProcessingWhitebalanceCallback(Controller controller) : this(soldevik_aflPINVOKE.new_peak_afl_ProcessingWhitebalanceCallback(Controller.getCPtr(controller)), true) {
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     // Connected only after the pending-exception check, so a failed native construction never gets
     // a delegate registered.
     SwigDirectorConnect();
@@ -72,14 +72,14 @@ public class ProcessingWhitebalanceCallback : IDisposable {
   public virtual void callback(peak_afl_process_data_whitebalance data) {
     // Overriding subclasses use the explicit entry, which runs the native base code directly
     // instead of re-entering the override.
-    if (SwigDerivedClassHasMethod("callback", swigMethodTypes0)) lordadorPINVOKE.peak_afl_ProcessingWhitebalanceCallback_callbackSwigExplicitProcessingWhitebalanceCallback(swigCPtr, peak_afl_process_data_whitebalance.getCPtr(data)); else lordadorPINVOKE.peak_afl_ProcessingWhitebalanceCallback_callback(swigCPtr, peak_afl_process_data_whitebalance.getCPtr(data));
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    if (SwigDerivedClassHasMethod("callback", swigMethodTypes0)) soldevik_aflPINVOKE.peak_afl_ProcessingWhitebalanceCallback_callbackSwigExplicitProcessingWhitebalanceCallback(swigCPtr, peak_afl_process_data_whitebalance.getCPtr(data)); else soldevik_aflPINVOKE.peak_afl_ProcessingWhitebalanceCallback_callback(swigCPtr, peak_afl_process_data_whitebalance.getCPtr(data));
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private void SwigDirectorConnect() {
     if (SwigDerivedClassHasMethod("callback", swigMethodTypes0))
       swigDelegate0 = new SwigDelegateProcessingWhitebalanceCallback_0(SwigDirectorMethodcallback);
-    lordadorPINVOKE.peak_afl_ProcessingWhitebalanceCallback_director_connect(swigCPtr, swigDelegate0);
+    soldevik_aflPINVOKE.peak_afl_ProcessingWhitebalanceCallback_director_connect(swigCPtr, swigDelegate0);
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {

@@ -50,7 +50,7 @@ public class UCharRange : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          lordadorPINVOKE.delete_peak_afl_UCharRange(swigCPtr);
+          soldevik_aflPINVOKE.delete_peak_afl_UCharRange(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -61,36 +61,36 @@ public class UCharRange : IDisposable {
   /// The byte type limits values to 0–255. Nothing here checks min against max or inc.
   /// </summary>
   public byte min { set {
-      lordadorPINVOKE.peak_afl_UCharRange_min_set(swigCPtr, value);
+      soldevik_aflPINVOKE.peak_afl_UCharRange_min_set(swigCPtr, value);
       // Rethrows an exception the native setter left pending, so a rejected value surfaces at the
       // assignment.
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      byte ret = lordadorPINVOKE.peak_afl_UCharRange_min_get(swigCPtr);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      byte ret = soldevik_aflPINVOKE.peak_afl_UCharRange_min_get(swigCPtr);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public byte max { set {
-      lordadorPINVOKE.peak_afl_UCharRange_max_set(swigCPtr, value);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      soldevik_aflPINVOKE.peak_afl_UCharRange_max_set(swigCPtr, value);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      byte ret = lordadorPINVOKE.peak_afl_UCharRange_max_get(swigCPtr);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      byte ret = soldevik_aflPINVOKE.peak_afl_UCharRange_max_get(swigCPtr);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public byte inc { set {
-      lordadorPINVOKE.peak_afl_UCharRange_inc_set(swigCPtr, value);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      soldevik_aflPINVOKE.peak_afl_UCharRange_inc_set(swigCPtr, value);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      byte ret = lordadorPINVOKE.peak_afl_UCharRange_inc_get(swigCPtr);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      byte ret = soldevik_aflPINVOKE.peak_afl_UCharRange_inc_get(swigCPtr);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
@@ -98,8 +98,8 @@ public class UCharRange : IDisposable {
   /// <summary>
   /// Allocates a native range that this wrapper owns and frees on Dispose or finalization.
   /// </summary>
-  public UCharRange() : this(lordadorPINVOKE.new_peak_afl_UCharRange(), true) {
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+  public UCharRange() : this(soldevik_aflPINVOKE.new_peak_afl_UCharRange(), true) {
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

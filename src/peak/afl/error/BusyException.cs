@@ -9,7 +9,7 @@ namespace peak.afl.error {
 public class BusyException : peak.afl.error.Exception {
   private HandleRef swigCPtr;
 
-  internal BusyException(IntPtr cPtr, bool cMemoryOwn) : base(lordadorPINVOKE.peak_afl_error_BusyException_SWIGUpcast(cPtr), cMemoryOwn) {
+  internal BusyException(IntPtr cPtr, bool cMemoryOwn) : base(soldevik_aflPINVOKE.peak_afl_error_BusyException_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -39,7 +39,7 @@ public class BusyException : peak.afl.error.Exception {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          lordadorPINVOKE.delete_peak_afl_error_BusyException(swigCPtr);
+          soldevik_aflPINVOKE.delete_peak_afl_error_BusyException(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -47,8 +47,8 @@ public class BusyException : peak.afl.error.Exception {
     }
   }
 
-  public BusyException(string string_, peak_afl_status code) : this(lordadorPINVOKE.new_peak_afl_error_BusyException__SWIG_0(string_, (int)code), true) {
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+  public BusyException(string string_, peak_afl_status code) : this(soldevik_aflPINVOKE.new_peak_afl_error_BusyException__SWIG_0(string_, (int)code), true) {
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

@@ -9,7 +9,7 @@ namespace peak.afl.error {
 public class CorruptedDataException : peak.afl.error.Exception {
   private HandleRef swigCPtr;
 
-  internal CorruptedDataException(IntPtr cPtr, bool cMemoryOwn) : base(lordadorPINVOKE.peak_afl_error_CorruptedDataException_SWIGUpcast(cPtr), cMemoryOwn) {
+  internal CorruptedDataException(IntPtr cPtr, bool cMemoryOwn) : base(soldevik_aflPINVOKE.peak_afl_error_CorruptedDataException_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -39,7 +39,7 @@ public class CorruptedDataException : peak.afl.error.Exception {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          lordadorPINVOKE.delete_peak_afl_error_CorruptedDataException(swigCPtr);
+          soldevik_aflPINVOKE.delete_peak_afl_error_CorruptedDataException(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -47,8 +47,8 @@ public class CorruptedDataException : peak.afl.error.Exception {
     }
   }
 
-  public CorruptedDataException(string string_, peak_afl_status code) : this(lordadorPINVOKE.new_peak_afl_error_CorruptedDataException__SWIG_0(string_, (int)code), true) {
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+  public CorruptedDataException(string string_, peak_afl_status code) : this(soldevik_aflPINVOKE.new_peak_afl_error_CorruptedDataException__SWIG_0(string_, (int)code), true) {
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

@@ -50,15 +50,15 @@ public class Exception : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          lordadorPINVOKE.delete_peak_afl_error_Exception(swigCPtr);
+          soldevik_aflPINVOKE.delete_peak_afl_error_Exception(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   }
 
-  public Exception(string string_, peak_afl_status code) : this(lordadorPINVOKE.new_peak_afl_error_Exception__SWIG_0(string_, (int)code), true) {
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+  public Exception(string string_, peak_afl_status code) : this(soldevik_aflPINVOKE.new_peak_afl_error_Exception__SWIG_0(string_, (int)code), true) {
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -66,8 +66,8 @@ public class Exception : IDisposable {
   /// unchanged.
   /// </summary>
   public peak_afl_status code() {
-    int ret = lordadorPINVOKE.peak_afl_error_Exception_code(swigCPtr);
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    int ret = soldevik_aflPINVOKE.peak_afl_error_Exception_code(swigCPtr);
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     return (peak_afl_status)ret;
   }
 
@@ -75,8 +75,8 @@ public class Exception : IDisposable {
   /// Static, so it needs no error object to turn a status into text.
   /// </summary>
   public static string translateCode(peak_afl_status status) {
-    string ret = lordadorPINVOKE.peak_afl_error_Exception_translateCode((int)status);
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    string ret = soldevik_aflPINVOKE.peak_afl_error_Exception_translateCode((int)status);
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

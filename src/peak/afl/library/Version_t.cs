@@ -53,7 +53,7 @@ public class Version_t : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          lordadorPINVOKE.delete_peak_afl_library_Version_t(swigCPtr);
+          soldevik_aflPINVOKE.delete_peak_afl_library_Version_t(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -65,45 +65,45 @@ public class Version_t : IDisposable {
   /// write.
   /// </summary>
   public uint major { set {
-      lordadorPINVOKE.peak_afl_library_Version_t_major_set(swigCPtr, value);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      soldevik_aflPINVOKE.peak_afl_library_Version_t_major_set(swigCPtr, value);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      uint ret = lordadorPINVOKE.peak_afl_library_Version_t_major_get(swigCPtr);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      uint ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_major_get(swigCPtr);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public uint minor { set {
-      lordadorPINVOKE.peak_afl_library_Version_t_minor_set(swigCPtr, value);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      soldevik_aflPINVOKE.peak_afl_library_Version_t_minor_set(swigCPtr, value);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      uint ret = lordadorPINVOKE.peak_afl_library_Version_t_minor_get(swigCPtr);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      uint ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_minor_get(swigCPtr);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public uint subminor { set {
-      lordadorPINVOKE.peak_afl_library_Version_t_subminor_set(swigCPtr, value);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      soldevik_aflPINVOKE.peak_afl_library_Version_t_subminor_set(swigCPtr, value);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      uint ret = lordadorPINVOKE.peak_afl_library_Version_t_subminor_get(swigCPtr);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      uint ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_subminor_get(swigCPtr);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public uint patch { set {
-      lordadorPINVOKE.peak_afl_library_Version_t_patch_set(swigCPtr, value);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      soldevik_aflPINVOKE.peak_afl_library_Version_t_patch_set(swigCPtr, value);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      uint ret = lordadorPINVOKE.peak_afl_library_Version_t_patch_get(swigCPtr);
-      if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+      uint ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_patch_get(swigCPtr);
+      if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
@@ -112,8 +112,8 @@ public class Version_t : IDisposable {
   /// Formatting happens natively, and the text is whatever the native side returns.
   /// </summary>
   public string ToString() {
-    string ret = lordadorPINVOKE.peak_afl_library_Version_t_ToString(swigCPtr);
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    string ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_ToString(swigCPtr);
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -121,34 +121,34 @@ public class Version_t : IDisposable {
   /// Method form of major. It calls a separate native function from the property getter.
   /// </summary>
   public uint Major() {
-    uint ret = lordadorPINVOKE.peak_afl_library_Version_t_Major(swigCPtr);
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_Major(swigCPtr);
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public uint Minor() {
-    uint ret = lordadorPINVOKE.peak_afl_library_Version_t_Minor(swigCPtr);
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_Minor(swigCPtr);
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public uint Subminor() {
-    uint ret = lordadorPINVOKE.peak_afl_library_Version_t_Subminor(swigCPtr);
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_Subminor(swigCPtr);
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public uint Patch() {
-    uint ret = lordadorPINVOKE.peak_afl_library_Version_t_Patch(swigCPtr);
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_Patch(swigCPtr);
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   /// <summary>
   /// Creates a native version owned by this wrapper. Its initial values are set on the native side.
   /// </summary>
-  public Version_t() : this(lordadorPINVOKE.new_peak_afl_library_Version_t(), true) {
-    if (lordadorPINVOKE.SWIGPendingException.Pending) throw lordadorPINVOKE.SWIGPendingException.Retrieve();
+  public Version_t() : this(soldevik_aflPINVOKE.new_peak_afl_library_Version_t(), true) {
+    if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

@@ -1,0 +1,4 @@
+public enum peak_afl_callback_type {
+  PEAK_AFL_CALLBACK_TYPE_FINISHED,
+  PEAK_AFL_CALLBACK_TYPE_PROCESSING_DATA
+}

@@ -1,0 +1,4 @@
+public enum peak_afl_controller_algorithm {
+  PEAK_AFL_CONTROLLER_ALGORITHM_FULL_SCAN,
+  PEAK_AFL_CONTROLLER_ALGORITHM_HILL_CLIMBING
+}

@@ -1,0 +1,4 @@
+public enum peak_afl_controller_brightness_algorithm {
+  PEAK_AFL_CONTROLLER_BRIGHTNESS_ALGORITHM_MEAN,
+  PEAK_AFL_CONTROLLER_BRIGHTNESS_ALGORITHM_PERCENTILE
+}
