@@ -149,7 +149,7 @@ public class BrightnessTests : LibraryScope {
   }
 
   [Fact]
-  public void ThePercentileAlgorithmMeasuresTheBrightPart() {
+  public void TheAlgorithmAndTheROIDecideWhatIsMeasured() {
     byte[] pixels = new byte[32 * 32];
     for (int i = pixels.Length / 2; i < pixels.Length; i++)
       pixels[i] = 200;
@@ -166,6 +166,15 @@ public class BrightnessTests : LibraryScope {
       manager.Process(image);
       Assert.Equal(0, controller.GetLastAutoAverage());
     }
+    byte[] framed = new byte[32 * 32];
+    for (int y = 8; y < 24; y++)
+      for (int x = 8; x < 24; x++)
+        framed[y * 32 + x] = 90;
+    controller.SetBrightnessAlgorithm(peak_afl_controller_brightness_algorithm.PEAK_AFL_CONTROLLER_BRIGHTNESS_ALGORITHM_MEAN);
+    controller.SetROIPreset(peak_afl_roi_preset.PEAK_AFL_ROI_PRESET_CENTER);
+    using (var image = new peak.ipl.Image(32, 32, peak.ipl.PixelFormatName.Mono8, framed))
+      manager.Process(image);
+    Assert.Equal(90, controller.GetLastAutoAverage());
   }
 
   [Fact]
