@@ -184,9 +184,13 @@ static void release(mgr* m, int type) {
   unref(c);
 }
 
+static void release_all(mgr* m) {
+  for (int t = 0; t < NTYPE; t++) if (m->c[t]) release(m, t);
+}
+
 static void mgr_free(mgr* m) {
   if (!m) return;
-  for (int t = 0; t < NTYPE; t++) if (m->c[t]) release(m, t);
+  release_all(m);
   free(m);
 }
 
@@ -234,7 +238,7 @@ int peak_afl_AutoFeatureManager_DestroyController(mgr* m, ctrl* c) {
 
 int peak_afl_AutoFeatureManager_DestroyAllController(mgr* m) {
   INIT; NN(m);
-  for (int t = 0; t < NTYPE; t++) if (m->c[t]) release(m, t);
+  release_all(m);
   return OK;
 }
 
@@ -564,28 +568,24 @@ static int roi_of(ctrl* c, const image* im, rect* r) {
 }
 
 /* ---- auto brightness ---- */
-static double unit_value(ctrl* c, int u) {
-  if (u == C_HOST) return c->m->g->master;
-  return feat(c->m, u == C_EXP ? "ExposureTime" : u == C_ANALOG ? "AnalogGain" : "DigitalGain")->value;
-}
-
-static void unit_set(ctrl* c, int u, double v) {
-  if (u == C_HOST) c->m->g->master = v;
-  else feat(c->m, u == C_EXP ? "ExposureTime" : u == C_ANALOG ? "AnalogGain" : "DigitalGain")->value = v;
+/* where a unit's value lives: the host Gain's master factor or a node map feature */
+static double* unit(ctrl* c, int u) {
+  if (u == C_HOST) return &c->m->g->master;
+  return &feat(c->m, u == C_EXP ? "ExposureTime" : u == C_ANALOG ? "AnalogGain" : "DigitalGain")->value;
 }
 
 static double total_gain(ctrl* c, int withHost) {
   double p = 1;
-  if (has_unit(c, C_ANALOG)) p *= unit_value(c, C_ANALOG);
-  if (has_unit(c, C_DIGITAL)) p *= unit_value(c, C_DIGITAL);
-  if (withHost && has_unit(c, C_HOST)) p *= unit_value(c, C_HOST);
+  if (has_unit(c, C_ANALOG)) p *= *unit(c, C_ANALOG);
+  if (has_unit(c, C_DIGITAL)) p *= *unit(c, C_DIGITAL);
+  if (withHost && has_unit(c, C_HOST)) p *= *unit(c, C_HOST);
   return p;
 }
 
 /* moves one unit by the factor k within its limit (and the combined and total gain limits); returns the factor left */
 static double drive(ctrl* c, int u, double k) {
   dlimit l, t;
-  double v = unit_value(c, u);
+  double v = *unit(c, u);
   limit_get(c, u, &l);
   if (u != C_EXP) {
     if (u != C_HOST && has_unit(c, C_COMBINED)) {
@@ -599,7 +599,7 @@ static double drive(ctrl* c, int u, double k) {
   }
   double nv = clampd(v * k, l.min, l.max);
   if (fabs(nv - v) < 1e-9 * v) return k;
-  unit_set(c, u, nv);
+  *unit(c, u) = nv;
   c->driven |= 1 << u;
   c->cstatus[u] = S_RUN;
   if (u != C_EXP) {
@@ -641,7 +641,7 @@ static int proc_brightness(ctrl* c, const image* im) {
       else c->skipLeft = c->skip;
     }
   }
-  pd_brightness data = {c->avg, unit_value(c, C_EXP), total_gain(c, 1)};
+  pd_brightness data = {c->avg, *unit(c, C_EXP), total_gain(c, 1)};
   fire_data(c, &data);
   return OK;
 }
@@ -649,7 +649,7 @@ static int proc_brightness(ctrl* c, const image* im) {
 /* ---- auto white balance ---- */
 static int proc_whitebalance(ctrl* c, const image* im) {
   rect r;
-  double a[3] = {0}, b[3], n = (double)0;
+  double a[3] = {0}, b[3], n = 0;
   mgr* m = c->m;
   int st = roi_of(c, im, &r);
   if (st != OK) return st;
@@ -657,8 +657,10 @@ static int proc_whitebalance(ctrl* c, const image* im) {
     for (unsigned x = r.x; x < r.x + r.width; x++, n++)
       for (int i = 0; i < 3; i++) a[i] += im->data[((size_t)y * im->width + x) * 3 + i];
   for (int i = 0; i < 3; i++) a[i] /= n;
-  for (int i = 0; i < 3 && m->hasCcm; i++) b[i] = clampd(m->ccm[3 * i] * a[0] + m->ccm[3 * i + 1] * a[1] + m->ccm[3 * i + 2] * a[2], 0, 255);
-  if (m->hasCcm) memcpy(a, b, sizeof a);
+  if (m->hasCcm) {
+    for (int i = 0; i < 3; i++) b[i] = clampd(m->ccm[3 * i] * a[0] + m->ccm[3 * i + 1] * a[1] + m->ccm[3 * i + 2] * a[2], 0, 255);
+    memcpy(a, b, sizeof a);
+  }
   for (int i = 0; i < 3; i++) c->avgs[i] = (unsigned char)lround(a[i]);
   feature *red = feat(m, "BalanceRatioRed"), *blue = feat(m, "BalanceRatioBlue");
   double kr = a[1] / fmax(a[0], 1), kb = a[1] / fmax(a[2], 1);
