@@ -116,8 +116,8 @@ public class FocusTests : LibraryScope {
     sharpRight = 800;
     foreach ((uint left, uint right, int expected) in new[] { (10u, 1u, 200), (1u, 10u, 800) }) {
       using (var list = new std.WeightedRectangle()) {
-        list.Add(Weighted(0, left));
-        list.Add(Weighted(16, right));
+        list.Add(Weighted(0, 0, 16, 32, left));
+        list.Add(Weighted(16, 0, 16, 32, right));
         controller.SetWeightedROIs(list);
       }
       controller.SetMode(Once);
@@ -134,13 +134,6 @@ public class FocusTests : LibraryScope {
     sharpLeft = sharpRight = 250;
     Assert.True(Search() > 1);
     Assert.Equal(250, camera.NodeMap.Get("FocusStepper"));
-  }
-
-  private static peak_afl_weighted_rectangle Weighted(uint x, uint weight) {
-    var rect = new peak_afl_weighted_rectangle { weight = weight };
-    using (var roi = new peak_afl_rectangle { x = x, width = 16, height = 32 })
-      rect.roi = roi;
-    return rect;
   }
 
   public override void Dispose() {

@@ -14,6 +14,8 @@ public abstract class LibraryScope : IDisposable {
   }
 
   public virtual void Dispose() {
+    foreach (IntPtr p in allocations)
+      Marshal.FreeHGlobal(p);
     Library.Exit();
   }
 
@@ -29,9 +31,11 @@ public abstract class LibraryScope : IDisposable {
 
   private readonly System.Collections.Generic.List<IntPtr> allocations = new System.Collections.Generic.List<IntPtr>();
 
-  ~LibraryScope() {
-    foreach (IntPtr p in allocations)
-      Marshal.FreeHGlobal(p);
+  protected static peak_afl_weighted_rectangle Weighted(uint x, uint y, uint width, uint height, uint weight) {
+    var rect = new peak_afl_weighted_rectangle { weight = weight };
+    using (var roi = new peak_afl_rectangle { x = x, y = y, width = width, height = height })
+      rect.roi = roi;
+    return rect;
   }
 
   protected static void Throws(peak_afl_status status, Action action) {

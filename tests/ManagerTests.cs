@@ -267,13 +267,6 @@ public class ManagerTests : LibraryScope {
     Assert.Equal(Success, soldevik_afl.peak_afl_AutoFeatureManager_Destroy(manager));
   }
 
-  private static peak_afl_weighted_rectangle Weighted(uint x, uint y, uint width, uint height, uint weight) {
-    var rect = new peak_afl_weighted_rectangle { weight = weight };
-    using (var roi = new peak_afl_rectangle { x = x, y = y, width = width, height = height })
-      rect.roi = roi;
-    return rect;
-  }
-
   public override void Dispose() {
     camera.Dispose();
     base.Dispose();
