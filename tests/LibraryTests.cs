@@ -27,6 +27,7 @@ public class LibraryTests : LibraryScope {
       Assert.Equal(version.subminor, version.Subminor());
       Assert.Equal(version.patch, version.Patch());
       Assert.Equal(string.Join(".", version.Major(), version.Minor(), version.Subminor(), version.Patch()), version.ToString());
+      Assert.Equal(version.ToString(), $"{version}");
       IntPtr parts = Alloc(16);
       var major = new SWIGTYPE_p_unsigned_int(parts, false);
       Assert.Equal(peak_afl_status.PEAK_AFL_STATUS_SUCCESS, soldevik_afl.peak_afl_GetVersion(major,

@@ -111,7 +111,7 @@ public class Version_t : IDisposable {
   /// <summary>
   /// Formatting happens natively, and the text is whatever the native side returns.
   /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = soldevik_aflPINVOKE.peak_afl_library_Version_t_ToString(swigCPtr);
     if (soldevik_aflPINVOKE.SWIGPendingException.Pending) throw soldevik_aflPINVOKE.SWIGPendingException.Retrieve();
     return ret;
